@@ -458,7 +458,7 @@ namespace BraviTix.Tools
         /// Any other missing path gives null. An image loaded with Image.FromFile keeps its file
         /// open until the image is disposed.
         /// </summary>
-        private static Image GetTileImage(string sImagePath)
+        internal static Image GetTileImage(string sImagePath)
         {
             Image _image = null;
             if (sImagePath.Length > 0)

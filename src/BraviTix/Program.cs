@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using WinClick;
+using BraviTix.Tools;
 
 namespace BraviTix
 {
@@ -15,7 +15,7 @@ namespace BraviTix
       Application.EnableVisualStyles();
       // Must run before any window is created; false selects GDI text.
       Application.SetCompatibleTextRenderingDefault(false);
-      Application.Run(new Form1());
+      Application.Run(new WinClickPro());
     }
   }
 }
