@@ -490,12 +490,12 @@ namespace BraviTix.Tools {
                 xnFont = xnRootNode.SelectSingleNode("defaultfontfamily");
                 xnFontSize = xnRootNode.SelectSingleNode("defaultfontsize");
                 xnFontStyle = xnRootNode.SelectSingleNode("defaultfontstyle");
-                xnFontColor = xnRootNode.SelectSingleNode("defaultforeground");
+                xnFontColor = xnRootNode.SelectSingleNode("defaultforegroundcolor");
             } else if (g_sType == "hover") {
                 xnFont = xnRootNode.SelectSingleNode("defaulthoverfontfamily");
                 xnFontSize = xnRootNode.SelectSingleNode("defaulthoverfontsize");
                 xnFontStyle = xnRootNode.SelectSingleNode("defaulthoverfontstyle");
-                xnFontColor = xnRootNode.SelectSingleNode("defaulthoverforeground");
+                xnFontColor = xnRootNode.SelectSingleNode("defaulthoverforegroundcolor");
             }
             //Get The View Node
             XmlNodeList nlViewNodes = g_xmlDocument.DocumentElement.GetElementsByTagName("view");
@@ -515,13 +515,13 @@ namespace BraviTix.Tools {
                         xnFontView = xnRootNode.SelectSingleNode("defaultfontfamily");
                         xnFontSizeView = xnRootNode.SelectSingleNode("defaultfontsize");
                         xnFontStyleView = xnRootNode.SelectSingleNode("defaultfontstyle");
-                        xnFontColorView = xnRootNode.SelectSingleNode("defaultforeground");
+                        xnFontColorView = xnRootNode.SelectSingleNode("defaultforegroundcolor");
                     } else if (g_sType == "hover")
                     {
                         xnFontView = xnRootNode.SelectSingleNode("defaulthoverfontfamily");
                         xnFontSizeView = xnRootNode.SelectSingleNode("defaulthoverfontsize");
                         xnFontStyleView = xnRootNode.SelectSingleNode("defaulthoverfontstyle");
-                        xnFontColorView = xnRootNode.SelectSingleNode("defaulthoverforeground");
+                        xnFontColorView = xnRootNode.SelectSingleNode("defaulthoverforegroundcolor");
                     }
                     //Assign Font
                     xnFontView.InnerText = xnFont.InnerText;
@@ -564,14 +564,14 @@ namespace BraviTix.Tools {
                 xnFont = xnRootNode.SelectSingleNode("defaultfontfamily");
                 xnFontSize = xnRootNode.SelectSingleNode("defaultfontsize");
                 xnFontStyle = xnRootNode.SelectSingleNode("defaultfontstyle");
-                xnFontColor = xnRootNode.SelectSingleNode("defaultforeground");
+                xnFontColor = xnRootNode.SelectSingleNode("defaultforegroundcolor");
             }
             else if (g_sType == "hover")
             {
                 xnFont = xnRootNode.SelectSingleNode("defaulthoverfontfamily");
                 xnFontSize = xnRootNode.SelectSingleNode("defaulthoverfontsize");
                 xnFontStyle = xnRootNode.SelectSingleNode("defaulthoverfontstyle");
-                xnFontColor = xnRootNode.SelectSingleNode("defaulthoverforeground");
+                xnFontColor = xnRootNode.SelectSingleNode("defaulthoverforegroundcolor");
             }
             //Set Font
             xnFont.InnerText = "";
