@@ -1,9 +1,11 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
+using System.Xml;
 
 namespace BraviTix.Tools.Tests
 {
@@ -85,6 +87,8 @@ namespace BraviTix.Tools.Tests
         /// </summary>
         public static void ChooseFromMenu(Control oTile, string sItem, Action<Form> oDrive)
         {
+            // A fault inside the dialog closes it and is thrown here, so no box is left waiting.
+            Exception oFault = null;
             if (oDrive != null)
             {
                 Timer oTimer = new Timer();
@@ -95,13 +99,38 @@ namespace BraviTix.Tools.Tests
                     if (oDialog != null)
                     {
                         oTimer.Dispose();
-                        oDrive(oDialog);
+                        try
+                        {
+                            oDrive(oDialog);
+                        }
+                        catch (Exception e)
+                        {
+                            oFault = e;
+                            oDialog.Close();
+                        }
                     }
                 };
                 oTimer.Start();
             }
-            oTile.ContextMenuStrip.Show(oTile, 5, 5);
+            // A right click reaches the tile as WM_CONTEXTMENU, at a screen point.
+            Point oPoint = oTile.PointToScreen(new Point(5, 5));
+            Message oMessage = Message.Create(oTile.Handle, 0x7B, oTile.Handle, (IntPtr)(oPoint.X | (oPoint.Y << 16)));
+            typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(oTile, new object[] { oMessage });
             oTile.ContextMenuStrip.Items[sItem].PerformClick();
+            if (oFault != null)
+            {
+                throw oFault;
+            }
+        }
+
+        /// <summary>
+        /// The text of the first element that the XPath names in the file on disk.
+        /// </summary>
+        public static string Saved(string sXPath)
+        {
+            XmlDocument xmlSaved = new XmlDocument();
+            xmlSaved.Load("WinClickPro.xml");
+            return xmlSaved.SelectSingleNode(sXPath).InnerText;
         }
 
         public static void Click(Form oDialog, string sButton)
