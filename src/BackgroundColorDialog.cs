@@ -359,9 +359,8 @@ namespace BraviTix.Tools
             // The result is always "0" or "255"; no other alpha is ever stored.
             string sAlphaChannel = string.Empty;
 
-            // Matches only the named Color.Transparent. A colour built with Color.FromArgb has a
-            // hex name, so it gives "255" even when its alpha is 0.
-            if (this.BackgroundColor_PictureBox.BackColor.Name == "Transparent")
+            // Any colour with alpha 0, named Transparent or built with Color.FromArgb, gives "0".
+            if (this.BackgroundColor_PictureBox.BackColor.A == 0)
             {
                 sAlphaChannel = "0";
             }

@@ -37,6 +37,28 @@ namespace BraviTix.Tools.Tests
         }
 
         [Fact]
+        public void BackgroundColorRestoreKeepsARemovedColourTransparent()
+        {
+            TestSettings.Write(TestSettings.View("One", "255,1,1,1", TestSettings.Tile("Tile", TestSettings.Look("", "255,200,0,0"), "")));
+
+            using (WinClickPro oWindow = TestSettings.Open())
+            {
+                TestSettings.ChooseFromMenu(TestSettings.Tiles(oWindow).Controls[0], "BackgroundColor_MenuItem", oDialog =>
+                {
+                    TestSettings.Click(oDialog, "View_RadioButton");
+                    TestSettings.Click(oDialog, "BackgroundColorRemove_Button");
+                    TestSettings.Click(oDialog, "BackgroundColorSave_Button");
+                });
+                TestSettings.ChooseFromMenu(TestSettings.Tiles(oWindow).Controls[0], "BackgroundColor_MenuItem", oDialog =>
+                {
+                    TestSettings.Click(oDialog, "BackgroundColorRestore_Button");
+                    TestSettings.Click(oDialog, "BackgroundColorSave_Button");
+                });
+                Assert.Equal("0,255,255,255", TestSettings.Saved(TILE + "backgroundcolor"));
+            }
+        }
+
+        [Fact]
         public void BackgroundImageRestoreBringsEachLevelTheOneAbove()
         {
             // The root default is [default]; the view's and the tile's are empty.
