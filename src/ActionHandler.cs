@@ -95,6 +95,9 @@ namespace BraviTix.Tools
                         // WCP_DQ_TOKENhiWCP_DQ_TOKEN.
                         sTempArg = sTempArg.Replace("\"", "WCP_DQ_TOKEN");
                         sTempArg = sTempArg.Replace("'", "WCP_SQ_TOKEN");
+                        // Trailing backslashes are doubled so that the last one does not escape
+                        // the closing quote: C:\dir\ reaches the script as C:\dir\.
+                        sTempArg += new string('\\', sTempArg.Length - sTempArg.TrimEnd('\\').Length);
 
                         process.StartInfo.Arguments = process.StartInfo.Arguments + " \"" + sTempArg + "\"";
                     }
@@ -113,6 +116,7 @@ namespace BraviTix.Tools
                                 DialogResult retryErrAbort = MessageBox.Show("An error occured while running " + g_ListActionType[i].ToString() + ".au3! What would you like to do?", "Error", MessageBoxButtons.AbortRetryIgnore);
                                 if (retryErrAbort == DialogResult.Abort)
                                 {
+                                    process.Dispose();
                                     return;
                                 }
                                 else if (retryErrAbort == DialogResult.Retry)
@@ -121,6 +125,7 @@ namespace BraviTix.Tools
                                     // index, so Retry reruns this script, as many times as the
                                     // user picks it.
                                     i--;
+                                    process.Dispose();
                                     continue;
                                 }
                             }
@@ -132,10 +137,12 @@ namespace BraviTix.Tools
                             DialogResult runAllOrNot = MessageBox.Show("The " + g_ListActionType[i].ToString() + ".au3 script has timed out!\n\nThe script will continue to run until it finishes or until it is cancelled manually.\nIf needed, edit the Action and increase the Timeout value.\n\nWould you like to continue running any remaining actions?", "Timed Out!", MessageBoxButtons.YesNo);
                             if (runAllOrNot == DialogResult.No)
                             {
+                                process.Dispose();
                                 return;
                             }
                         }
                     }
+                    process.Dispose();
                 }
                 else
                 {

@@ -225,8 +225,8 @@ namespace BraviTix.Tools
                     if (g_sType == "static")
                     {
                         backgroundColorNode = tileNode.SelectSingleNode("backgroundcolor");
-                        // Alpha comes from GetAlphaChannel, not from the colour itself. For
-                        // example, a picked red is written as "255,255,0,0".
+                        // Alpha comes from GetAlphaChannel. For example, a picked red is
+                        // written as "255,255,0,0".
                         backgroundColorNode.InnerText = GetAlphaChannel() + "," + BackgroundColor_PictureBox.BackColor.R.ToString(CultureInfo.InvariantCulture) + "," + BackgroundColor_PictureBox.BackColor.G.ToString(CultureInfo.InvariantCulture) + "," + BackgroundColor_PictureBox.BackColor.B.ToString(CultureInfo.InvariantCulture);
                         break;
                     }
@@ -332,6 +332,7 @@ namespace BraviTix.Tools
             {
                 this.BackgroundColor_PictureBox.BackColor = colorDialog.Color;
             }
+            colorDialog.Dispose();
 
             // Runs whether or not the user cancelled, so the shown colour is written either way.
             switch (g_sXmlType)
@@ -356,7 +357,7 @@ namespace BraviTix.Tools
         /// <returns>The alpha channel.</returns>
         private string GetAlphaChannel()
         {
-            // The result is always "0" or "255"; no other alpha is ever stored.
+            // The result is the shown colour's own alpha, so a stored alpha such as 128 is kept.
             string sAlphaChannel = string.Empty;
 
             // Any colour with alpha 0, named Transparent or built with Color.FromArgb, gives "0".
@@ -366,7 +367,7 @@ namespace BraviTix.Tools
             }
             else
             {
-                sAlphaChannel = "255";
+                sAlphaChannel = this.BackgroundColor_PictureBox.BackColor.A.ToString(CultureInfo.InvariantCulture);
             }
             return sAlphaChannel;
         }
@@ -379,8 +380,8 @@ namespace BraviTix.Tools
         private void BackgroundColorRestore_Button_Click(object sender, EventArgs e)
         {
             // Each restore copies the parent level's value into the picture box, and the save that
-            // follows rewrites it from the picture box. This turns the alpha into 0 or 255. For
-            // example, a view default of "128,10,20,30" ends up on the tile as "255,10,20,30".
+            // follows rewrites it from the picture box. For example, a view default of
+            // "128,10,20,30" ends up on the tile as "128,10,20,30".
             switch (g_sXmlType)
             {
                 case "Current Tile":
@@ -437,12 +438,16 @@ namespace BraviTix.Tools
                                 backgroundColorNode = tile.SelectSingleNode("hoverbackgroundcolor");
                             }
 
-                            // The view default must hold four comma-separated integers for the
-                            // parse that follows.
+                            // An empty view default means no colour is set, which shows as
+                            // Transparent, as GetSavedColor shows it.
                             backgroundColorNode.InnerText = viewBackgroundColorNode.InnerText;
                             string sText = backgroundColorNode.InnerText;
                             string[] sArray = sText.Split(',');
-                            this.BackgroundColor_PictureBox.BackColor = Color.FromArgb(Convert.ToInt32(sArray[0], CultureInfo.CurrentCulture), Convert.ToInt32(sArray[1], CultureInfo.CurrentCulture), Convert.ToInt32(sArray[2], CultureInfo.CurrentCulture), Convert.ToInt32(sArray[3], CultureInfo.CurrentCulture));
+                            this.BackgroundColor_PictureBox.BackColor = Color.Transparent;
+                            if (sText.Length > 0)
+                            {
+                                this.BackgroundColor_PictureBox.BackColor = Color.FromArgb(Convert.ToInt32(sArray[0], CultureInfo.CurrentCulture), Convert.ToInt32(sArray[1], CultureInfo.CurrentCulture), Convert.ToInt32(sArray[2], CultureInfo.CurrentCulture), Convert.ToInt32(sArray[3], CultureInfo.CurrentCulture));
+                            }
                             // Only the first tile with this name is restored.
                             break;
                         }
@@ -485,12 +490,15 @@ namespace BraviTix.Tools
                         viewBackgroundColorNode = view.SelectSingleNode("defaulthoverbackgroundcolor");
                     }
 
-                    // The root default must hold four comma-separated integers for the parse that
-                    // follows.
+                    // An empty root default means no colour is set, which shows as Transparent.
                     viewBackgroundColorNode.InnerText = rootNodeBackgroundColor.InnerText;
                     string sText = viewBackgroundColorNode.InnerText;
                     string[] sArray = sText.Split(',');
-                    this.BackgroundColor_PictureBox.BackColor = Color.FromArgb(Convert.ToInt32(sArray[0], CultureInfo.CurrentCulture), Convert.ToInt32(sArray[1], CultureInfo.CurrentCulture), Convert.ToInt32(sArray[2], CultureInfo.CurrentCulture), Convert.ToInt32(sArray[3], CultureInfo.CurrentCulture));
+                    this.BackgroundColor_PictureBox.BackColor = Color.Transparent;
+                    if (sText.Length > 0)
+                    {
+                        this.BackgroundColor_PictureBox.BackColor = Color.FromArgb(Convert.ToInt32(sArray[0], CultureInfo.CurrentCulture), Convert.ToInt32(sArray[1], CultureInfo.CurrentCulture), Convert.ToInt32(sArray[2], CultureInfo.CurrentCulture), Convert.ToInt32(sArray[3], CultureInfo.CurrentCulture));
+                    }
                     break;
                 }
             }

@@ -348,6 +348,7 @@ namespace BraviTix.Tools {
                 ExampleText_Label.Font = fd.Font;
                 ExampleText_Label.ForeColor = fd.Color;
             }
+            fd.Dispose();
             //Save Font
             switch(g_sXmlType){
                 case "Current Tile":
@@ -454,7 +455,11 @@ namespace BraviTix.Tools {
                             xnFontStyle.InnerText = xnDefaultFontStyle.InnerText;
                             xnTileFontColor.InnerText = xnFontColor.InnerText;
                             //Set Font
-                            ExampleText_Label.Font = fh.GetFont(xnFont.InnerText, xnFontSize.InnerText, xnFontStyle.InnerText);
+                            // An empty view default font, which GetSavedFont reads as none set,
+                            // leaves the label's font, as an empty colour leaves its colour.
+                            if (xnFont.InnerText.Length > 0) {
+                                ExampleText_Label.Font = fh.GetFont(xnFont.InnerText, xnFontSize.InnerText, xnFontStyle.InnerText);
+                            }
                             //Set Color
                             string sColor = xnTileFontColor.InnerText;
                             // If the view's default colour is empty, the label keeps its colour,
@@ -529,7 +534,11 @@ namespace BraviTix.Tools {
                     xnFontStyleView.InnerText = xnFontStyle.InnerText;
                     xnFontColorView.InnerText = xnFontColor.InnerText;
                     //Set Font
-                    ExampleText_Label.Font = fh.GetFont(xnFontView.InnerText, xnFontSizeView.InnerText, xnFontStyleView.InnerText);
+                    // An empty root default size, which GetSavedFont reads as none set, leaves the
+                    // label's font.
+                    if (xnFontSizeView.InnerText.Length > 0) {
+                        ExampleText_Label.Font = fh.GetFont(xnFontView.InnerText, xnFontSizeView.InnerText, xnFontStyleView.InnerText);
+                    }
                     //Set Color
                     string sColor = xnFontColorView.InnerText;
                     if (sColor.Length > 0) {
@@ -614,10 +623,8 @@ namespace BraviTix.Tools {
         }
 
         /// <summary>
-        /// Alpha is stored as "0" or "255" only. It is "0" only when ForeColor is the named
-        /// Color.Transparent. A colour built by Color.FromArgb with alpha 0, such as one loaded
-        /// from "0,255,255,255", has a hexadecimal Name and is saved with "255". A partial alpha
-        /// such as 128 is also saved as "255".
+        /// Alpha is stored as ForeColor's own alpha, "0" for the named Color.Transparent, so a
+        /// colour loaded from "0,255,255,255" or "128,10,20,30" is saved with the alpha it had.
         /// </summary>
         private string GetAlphaChannel() {
             string sAlpha = string.Empty;
@@ -628,7 +635,7 @@ namespace BraviTix.Tools {
             }
             else
             {
-                sAlpha = "255";
+                sAlpha = ExampleText_Label.ForeColor.A.ToString(CultureInfo.InvariantCulture);
             }
             return sAlpha;
         }

@@ -56,6 +56,23 @@ namespace BraviTix.Tools.Tests
                 });
                 Assert.Equal("0,255,255,255", TestSettings.Saved(TILE + "backgroundcolor"));
             }
+
+            // An empty default, no colour set, restores as transparent at tile and at view level.
+            TestSettings.Write(TestSettings.View("One", "", TestSettings.Tile("Tile", TestSettings.Look("", "255,200,0,0"), "")));
+            TestSettings.Empty(ROOT + "defaultbackgroundcolor");
+
+            using (WinClickPro oWindow = TestSettings.Open())
+            {
+                TestSettings.ChooseFromMenu(TestSettings.Tiles(oWindow).Controls[0], "BackgroundColor_MenuItem", oDialog =>
+                {
+                    TestSettings.Click(oDialog, "BackgroundColorRestore_Button");
+                    TestSettings.Click(oDialog, "View_RadioButton");
+                    TestSettings.Click(oDialog, "BackgroundColorRestore_Button");
+                    TestSettings.Click(oDialog, "BackgroundColorSave_Button");
+                });
+                Assert.Equal("0,255,255,255", TestSettings.Saved(TILE + "backgroundcolor"));
+                Assert.Equal("0,255,255,255", TestSettings.Saved(VIEW + "defaultbackgroundcolor"));
+            }
         }
 
         [Fact]
@@ -108,6 +125,23 @@ namespace BraviTix.Tools.Tests
                 });
                 Assert.Equal("DejaVu Serif", TestSettings.Saved(ROOT + "defaulthoverfontfamily"));
                 Assert.Equal("255,70,80,90", TestSettings.Saved(ROOT + "defaulthoverforegroundcolor"));
+            }
+
+            // An empty default font, none set, leaves the shown font; the colour is still restored.
+            TestSettings.Write(TestSettings.View("One", "255,1,1,1", TestSettings.Tile("Tile", TestSettings.Look(""), "")));
+            TestSettings.Empty(VIEW + "defaultfontfamily", VIEW + "defaultfontsize", VIEW + "defaultfontstyle", ROOT + "defaultfontfamily", ROOT + "defaultfontsize", ROOT + "defaultfontstyle");
+
+            using (WinClickPro oWindow = TestSettings.Open())
+            {
+                TestSettings.ChooseFromMenu(TestSettings.Tiles(oWindow).Controls[0], "Font_MenuItem", oDialog =>
+                {
+                    TestSettings.Click(oDialog, "FontRestore_Button");
+                    TestSettings.Click(oDialog, "View_RadioButton");
+                    TestSettings.Click(oDialog, "FontRestore_Button");
+                    TestSettings.Click(oDialog, "FontSave_Button");
+                });
+                Assert.Equal("255,1,2,3", TestSettings.Saved(TILE + "foregroundcolor"));
+                Assert.Equal("255,7,8,9", TestSettings.Saved(VIEW + "defaultforegroundcolor"));
             }
         }
     }

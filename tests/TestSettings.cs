@@ -133,6 +133,21 @@ namespace BraviTix.Tools.Tests
             return xmlSaved.SelectSingleNode(sXPath).InnerText;
         }
 
+        /// <summary>
+        /// Empties the elements that the XPaths name in the file on disk, as a file edited by hand
+        /// may leave them.
+        /// </summary>
+        public static void Empty(params string[] sXPaths)
+        {
+            XmlDocument xmlSaved = new XmlDocument();
+            xmlSaved.Load("WinClickPro.xml");
+            foreach (string sXPath in sXPaths)
+            {
+                xmlSaved.SelectSingleNode(sXPath).InnerText = "";
+            }
+            xmlSaved.Save("WinClickPro.xml");
+        }
+
         public static void Click(Form oDialog, string sButton)
         {
             Control oButton = oDialog.Controls.Find(sButton, true)[0];
