@@ -52,10 +52,10 @@ namespace BraviTix.Tools
                 // Falls back to 5000 only when conversion throws, such as for a negative or
                 // non-numeric value; a null entry converts to 0. The value goes to WaitForExit,
                 // which counts milliseconds, so 5000 waits 5 seconds.
-                uint timeOutSeconds = 5000;
+                uint timeOutMilliseconds = 5000;
                 try
                 {
-                    timeOutSeconds = Convert.ToUInt32(this.g_ListActionTimeOut[i]);
+                    timeOutMilliseconds = Convert.ToUInt32(this.g_ListActionTimeOut[i]);
                 }
                 catch (Exception) { }
                 ArrayList listActionArgs = (ArrayList)this.g_ListActionArgsList[i];
@@ -105,9 +105,9 @@ namespace BraviTix.Tools
 
                     // With a timeout of 0 the script is started and never awaited, so its exit
                     // code is never checked.
-                    if (timeOutSeconds > 0)
+                    if (timeOutMilliseconds > 0)
                     {
-                        process.WaitForExit(Convert.ToInt32(timeOutSeconds));
+                        process.WaitForExit(Convert.ToInt32(timeOutMilliseconds));
 
                         if (process.HasExited)
                         {
@@ -165,11 +165,11 @@ namespace BraviTix.Tools
             {
                 // Expands references such as %USERPROFILE%. An empty args list throws
                 // ArgumentOutOfRangeException, which the ArgumentException handler catches.
-                String UnClipboardThis = Environment.ExpandEnvironmentVariables(listActionArgs[0].ToString());
+                String sClipboardText = Environment.ExpandEnvironmentVariables(listActionArgs[0].ToString());
 
-                if (UnClipboardThis != null)
+                if (sClipboardText != null)
                 {
-                    System.Windows.Forms.Clipboard.SetData(System.Windows.Forms.DataFormats.Text, UnClipboardThis);
+                    System.Windows.Forms.Clipboard.SetData(System.Windows.Forms.DataFormats.Text, sClipboardText);
                     bSuccess = true;
                 }
                 else
