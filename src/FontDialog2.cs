@@ -117,13 +117,13 @@ namespace BraviTix.Tools {
                 break;
 
                 case "Default For Current View":
-                    XmlNodeList nlTileNodes1 = g_xmlDocument.DocumentElement.GetElementsByTagName("view");
+                    XmlNodeList nlViewNodesForDefaults = g_xmlDocument.DocumentElement.GetElementsByTagName("view");
                     // There is no break here, so every view carrying this ID is applied in turn
                     // and the last one wins.
-                    foreach (XmlNode xnTiles in nlTileNodes1)
+                    foreach (XmlNode xnView in nlViewNodesForDefaults)
                     {
-                        //Check Tile Name
-                        if (xnTiles.FirstChild.InnerText == this.g_sCurrentViewID)
+                        //Check View ID
+                        if (xnView.FirstChild.InnerText == this.g_sCurrentViewID)
                         {
                             XmlNode xnFont;
                             XmlNode xnFontSize;
@@ -131,15 +131,15 @@ namespace BraviTix.Tools {
                             XmlNode xnFontColor;
                             xnFont = null; xnFontSize = null; xnFontStyle = null; xnFontColor = null;
                             if (this.g_sType == "static") {
-                                xnFont = xnTiles.SelectSingleNode("defaultfontfamily");
-                                xnFontSize = xnTiles.SelectSingleNode("defaultfontsize");
-                                xnFontStyle = xnTiles.SelectSingleNode("defaultfontstyle");
-                                xnFontColor = xnTiles.SelectSingleNode("defaultforegroundcolor");
+                                xnFont = xnView.SelectSingleNode("defaultfontfamily");
+                                xnFontSize = xnView.SelectSingleNode("defaultfontsize");
+                                xnFontStyle = xnView.SelectSingleNode("defaultfontstyle");
+                                xnFontColor = xnView.SelectSingleNode("defaultforegroundcolor");
                             } else if (g_sType == "hover") {
-                                xnFont = xnTiles.SelectSingleNode("defaulthoverfontfamily");
-                                xnFontSize = xnTiles.SelectSingleNode("defaulthoverfontsize");
-                                xnFontStyle = xnTiles.SelectSingleNode("defaulthoverfontstyle");
-                                xnFontColor = xnTiles.SelectSingleNode("defaulthoverforegroundcolor");
+                                xnFont = xnView.SelectSingleNode("defaulthoverfontfamily");
+                                xnFontSize = xnView.SelectSingleNode("defaulthoverfontsize");
+                                xnFontStyle = xnView.SelectSingleNode("defaulthoverfontstyle");
+                                xnFontColor = xnView.SelectSingleNode("defaulthoverforegroundcolor");
                             }
                             //Set Font
                             if (xnFont.InnerText.Length > 0) {
@@ -250,36 +250,36 @@ namespace BraviTix.Tools {
         /// </summary>
         private void SaveViewFont() {
             //Get The View
-            XmlNodeList nlTileNodes = g_xmlDocument.DocumentElement.GetElementsByTagName("view");
-            foreach (XmlNode xnTiles in nlTileNodes)
+            XmlNodeList nlViewNodes = g_xmlDocument.DocumentElement.GetElementsByTagName("view");
+            foreach (XmlNode xnView in nlViewNodes)
             {
-                //Check Tile Name
-                if (xnTiles.FirstChild.InnerText == this.g_sCurrentViewID)
+                //Check View ID
+                if (xnView.FirstChild.InnerText == this.g_sCurrentViewID)
                 {
                     XmlNode xnel = null;
                     //Change Settings
                     //Font Family
                     if (g_sType == "static") {
-                        xnel = xnTiles.SelectSingleNode("defaultfontfamily");
+                        xnel = xnView.SelectSingleNode("defaultfontfamily");
                         xnel.InnerText = ExampleText_Label.Font.FontFamily.Name;
                         //Size
-                        xnel = xnTiles.SelectSingleNode("defaultfontsize");
+                        xnel = xnView.SelectSingleNode("defaultfontsize");
                         xnel.InnerText = ExampleText_Label.Font.Size.ToString();
-                        xnel = xnTiles.SelectSingleNode("defaultfontstyle");
+                        xnel = xnView.SelectSingleNode("defaultfontstyle");
                         xnel.InnerText = ExampleText_Label.Font.Style.ToString();
                         //Font Color
-                        xnel = xnTiles.SelectSingleNode("defaultforegroundcolor");
+                        xnel = xnView.SelectSingleNode("defaultforegroundcolor");
                         xnel.InnerText = GetAlphaChannel() + "," + ExampleText_Label.ForeColor.R.ToString(CultureInfo.InvariantCulture) + "," + ExampleText_Label.ForeColor.G.ToString(CultureInfo.InvariantCulture) + "," + ExampleText_Label.ForeColor.B.ToString(CultureInfo.InvariantCulture);
                     } else if (g_sType == "hover") {
-                        xnel = xnTiles.SelectSingleNode("defaulthoverfontfamily");
+                        xnel = xnView.SelectSingleNode("defaulthoverfontfamily");
                         xnel.InnerText = ExampleText_Label.Font.FontFamily.Name;
                         //Size
-                        xnel = xnTiles.SelectSingleNode("defaulthoverfontsize");
+                        xnel = xnView.SelectSingleNode("defaulthoverfontsize");
                         xnel.InnerText = ExampleText_Label.Font.Size.ToString();
-                        xnel = xnTiles.SelectSingleNode("defaulthoverfontstyle");
+                        xnel = xnView.SelectSingleNode("defaulthoverfontstyle");
                         xnel.InnerText = ExampleText_Label.Font.Style.ToString();
                         //Font Color
-                        xnel = xnTiles.SelectSingleNode("defaulthoverforegroundcolor");
+                        xnel = xnView.SelectSingleNode("defaulthoverforegroundcolor");
                         xnel.InnerText = GetAlphaChannel() + "," + ExampleText_Label.ForeColor.R.ToString(CultureInfo.InvariantCulture) + "," + ExampleText_Label.ForeColor.G.ToString(CultureInfo.InvariantCulture) + "," + ExampleText_Label.ForeColor.B.ToString(CultureInfo.InvariantCulture);
                     }
                 }
@@ -506,7 +506,7 @@ namespace BraviTix.Tools {
             XmlNodeList nlViewNodes = g_xmlDocument.DocumentElement.GetElementsByTagName("view");
             foreach (XmlNode xnView in nlViewNodes)
             {
-                //Chec View Name
+                //Check View Name
                 if (xnView.FirstChild.InnerText == this.g_sCurrentViewID)
                 {
                     //Make To The Root Font
