@@ -21,11 +21,11 @@ namespace BraviTix.Tools
     {
       XmlNodeList oXmlViewNodes = g_xmlDocument.DocumentElement.GetElementsByTagName("view");
 
-      foreach (XmlNode n in oXmlViewNodes)
+      foreach (XmlNode oXmlViewNode in oXmlViewNodes)
       {
-        if (n.FirstChild.InnerText == sCurrentViewId)
+        if (oXmlViewNode.FirstChild.InnerText == sCurrentViewId)
         {
-          foreach (XmlNode child in n)
+          foreach (XmlNode child in oXmlViewNode)
           {
             if (child == null || child.Name.Length == 0)
             {
