@@ -8,7 +8,7 @@ namespace BraviTix.Tools
 {
     public partial class BackgroundImageDialog : Form
     {
-        private string	 g_sTileName = string.Empty;
+        private string g_sTileName = string.Empty;
         private XmlDocument g_xmlDocument;
 
         private string g_sCurrentViewID = string.Empty;
@@ -22,7 +22,7 @@ namespace BraviTix.Tools
         /// Expected to be "static" (normal picture) or "hover". Any other value makes GetSavedImage
         /// return null.
         /// </summary>
-        private string g_sType = "Current Tile";
+        private string g_sType = string.Empty;
 
         /// <summary>
         /// The path written by Remove and Change, where empty means no picture. Restore writes to
