@@ -108,7 +108,7 @@ public class GetInputDialog : Form
 		TextBox_Input.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBox_Input_KeyPress);
 		AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
 		AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-		BackgroundImage = (System.Drawing.Image)BraviTix.Tools.Properties.Resources.Default;
+		BackgroundImage = BraviTix.Tools.Properties.Resources.Default;
 		BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 		base.CancelButton = Cancel_Button;
 		base.ClientSize = new System.Drawing.Size(377, 67);
